@@ -1,0 +1,421 @@
+namespace App.Geometry;
+
+using System;
+using System.Linq;
+using App.Model;
+using x0656fa0a0eba7c1b;
+using xdd93ef9b37ce4bb4;
+
+public static partial class ShapeTransforms {
+  /// <summary>
+  /// Only vertex positions change; faces are copied as a new list so the result shares no list with
+  /// the input mesh.
+  /// </summary>
+  public static EditableMesh TransformGroup(
+    this EditableMesh mesh
+    , Matrix4 matrix
+  ) => new EditableMesh {
+    Vertices = mesh.Vertices.Select(
+                 vertex => vertex
+                           .xd2d68041b53daa75(matrix)
+               )
+               .ToList()
+    , Faces = mesh.Faces.ToList()
+  };
+
+  public static Assembly TransformPolyline(
+    this Assembly assembly
+    , Matrix4 matrix
+  ) {
+    // The stored length is carried over unchanged unless the check below marks it undefined.
+    var length
+      = assembly.Length;
+
+    // When this check on the matrix holds, the length cannot be carried over, so it becomes NaN
+    // rather than a stale value; the points are still transformed.
+    if( matrix.x4a429f94229684fb(1e-6) ) {
+      Logger.xdb7fa1a37a59bfc0(
+        "Invalid feet to inch transformation" );
+
+      length
+        = double.NaN;
+    }
+
+    return new Assembly(
+
+      assembly.Items.Select(
+        point => point
+         .ApplyToPoint(matrix)
+      ),
+      length
+    );
+  }
+
+  public static SceneGroup TransformLayer(
+    this SceneGroup layer
+    , Matrix4 matrix
+  ) => new SceneGroup {
+    Children = layer.Children.Select(
+      child =>
+        child
+         .ApplyToNode(matrix)
+    ).ToList()
+  };
+
+  /// <summary>
+  /// The dynamic cast defers overload choice to run time, so the private overload matching the
+  /// node's actual kind is picked; kinds with no specific overload fall to the Node overload, which
+  /// logs and returns null.
+  /// </summary>
+  public static Node ApplyToNode(
+    this Node node
+    , Matrix4 matrix
+  ) => xd2d68041b53daa75(
+    (dynamic) node
+    , matrix );
+
+  public static Segment ApplyToSegment(
+    this Segment segment
+    , Matrix4 matrix
+  ) => xd2d68041b53daa75(
+    (dynamic) segment
+    , matrix );
+
+  public static Point ApplyToPoint(
+    this Point point
+    , Matrix4 matrix
+  ) => xd2d68041b53daa75(
+    (dynamic) point
+    , matrix );
+
+  public static Point ApplyToVertex(
+    this Vertex vertex
+    , Matrix4 matrix
+  ) => xd2d68041b53daa75(
+    (dynamic) vertex
+    , matrix );
+
+  /// <summary>
+  /// Fallback for kinds with no matching overload. It logs the type name and returns null, so
+  /// callers such as TransformLayer can end up with null children.
+  /// </summary>
+  static Node xd2d68041b53daa75(
+    this Node node
+    , Matrix4 matrix
+  ) {
+    Logger.x12fda70f04f7dce3(
+      "Exception Unknown Type:"
+      + node.GetType()
+         .Name );
+
+    return null;
+  }
+
+  /// <summary>
+  /// True only when every off-diagonal entry of the first three columns is within 1e-6 of zero, the
+  /// three diagonal scales agree within 1e-6, and entry [3,3] is 1. The last column is skipped, so
+  /// any translation there is allowed.
+  /// </summary>
+  static bool IsUniformScale(
+    this Matrix4 matrix
+  ) {
+    var tolerance = 1e-6;
+
+    for( var a = 0; a < matrix.Csv.GetLength( 0 ); a++ ) {
+      // The upper bound excludes the last column, which holds translation and may be non-zero.
+      for( var b = 0; b < matrix.Csv.GetLength( 1 ) - 1; b++ )
+        if( a == b
+         || Math.Abs( matrix.Csv[ a , b ] )
+          <= tolerance ) {
+          // nothing
+        }
+        else {
+          return false;
+        }
+    }
+
+    // For example, diagonal 2, 2, 2, 1 passes, while 2, 2, 3, 1 fails because the scale differs
+    // along one axis.
+    return Math.Abs(
+             matrix.Csv[ 0 , 0 ] - matrix.Csv[ 1 , 1 ] )
+        <= tolerance
+      && Math.Abs(
+           matrix.Csv[ 1 , 1 ] - matrix.Csv[ 2 , 2 ] )
+        <= tolerance
+      && Math.Abs(
+           matrix.Csv[ 3 , 3 ] - 1 )
+        <= tolerance;
+  }
+
+  public static Vector AddOffset(
+    this Vector   vector
+    , Descriptor offset
+  ) => vector + offset;
+
+  /// <summary>
+  /// Copies the three components without adding the offset.
+  /// </summary>
+  public static Descriptor CloneTranslation(
+    this Descriptor     descriptor
+    , Descriptor offset
+  ) => new Descriptor {
+    Csy = descriptor.Csy
+    , CsZ = descriptor.CsZ
+    , Csz = descriptor.Csz
+  };
+
+  public static Label OffsetLabel(
+    this Label     label
+    , Descriptor offset
+  ) => new Label {
+    Csx = label.Csx + offset
+    , CsY = label.CsY
+  };
+
+  /// <summary>
+  /// Only the first corner receives the offset; the other three values are copied as they stand.
+  /// </summary>
+  public static Bounds OffsetBounds(
+    this Bounds     bounds
+    , Descriptor offset
+  ) => new Bounds(
+    bounds.CTb + offset
+    , bounds.CTA
+    , bounds.CTa
+    , bounds.CTB
+  );
+
+  public static Frame OffsetFrame(
+    this Frame     frame
+    , Descriptor offset
+  ) => new Frame {
+    cPP = frame
+         .cPP.OffsetBounds(offset)
+    , cPp = frame.cPp
+    , cPQ = frame.cPQ
+    , cPq = frame.cPq
+  };
+
+  public static Marker OffsetMarker(
+    this Marker     marker
+    , Descriptor offset
+  ) => new Marker {
+    cUa = marker.cUa + offset
+    , cUB = marker.cUB
+    , cUb = marker.cUb
+  };
+
+  /// <summary>
+  /// The offset is turned into a matrix and the shape goes through the matrix overload, so the same
+  /// transform code serves both paths.
+  /// </summary>
+  public static Segment OffsetFigure(
+    this Figure     figure
+    , Descriptor offset
+  ) {
+    var matrix
+      = offset.x075aa6cd661230cc();
+
+    return figure.xd2d68041b53daa75(
+      matrix );
+  }
+
+  public static Region OffsetRegion(
+    this Region     region
+    , Descriptor offset
+  ) => new Region {
+    cPR = region.cPR + offset
+    , cPr = region.cPr + offset
+  };
+
+  public static NurbsCurve OffsetShape(
+    this NurbsCurve     curve
+    , Descriptor offset
+  ) {
+    var matrix
+      = offset.x075aa6cd661230cc();
+
+    return curve.xd2d68041b53daa75(
+      matrix );
+  }
+
+  public static CurveChain OffsetStroke(
+    this CurveChain     chain
+    , Descriptor offset
+  ) => new CurveChain {
+    Segments = chain.Segments.Select(
+                 segment =>
+                   segment
+                    .ShiftSegment(offset)
+               )
+               .ToList()
+  };
+
+  public static Polyline OffsetFill(
+    this Polyline     polyline
+    , Descriptor offset
+  ) => new Polyline {
+    Points = polyline.Points.Select(
+                 point =>
+                   point
+                    .AddOffset(offset)
+               )
+               .ToList()
+  };
+
+  public static Extrusion OffsetPen(
+    this Extrusion     extrusion
+    , Descriptor offset
+  ) => new Extrusion {
+    Profile = extrusion.Profile.ShiftNode(offset)
+    , Direction = extrusion.Direction
+    , IsCapped = extrusion.IsCapped
+  };
+
+  public static Brush OffsetBrush(
+    this Brush     brush
+    , Descriptor offset
+  ) => new Brush {
+    cAL = brush.cAL.Select(
+                 segment =>
+                   segment
+                    .ShiftSegment(offset)
+               )
+               .ToList()
+  };
+
+  public static Mark OffsetMark(
+    this Mark     mark
+    , Descriptor offset
+  ) {
+    var matrix
+      = offset.x075aa6cd661230cc();
+
+    return mark.xd2d68041b53daa75(
+      matrix );
+  }
+
+  public static Ruler OffsetRuler(
+    this Ruler     ruler
+    , Descriptor offset
+  ) => new Ruler {
+    cAp = ruler.cAp.ShiftPoint(offset)
+    , cAQ = ruler.cAQ
+    , cAq = ruler.cAq
+  };
+
+  public static Group OffsetGroup(
+    this Group     group
+    , Descriptor offset
+  ) => new Group(
+    group.cAR.ShiftSegment(offset)
+    , group.cAr.Select(
+                 segment =>
+                   segment
+                    .ShiftSegment(offset)
+               )
+               .ToList()
+  );
+
+  public static Panel OffsetPanel(
+    this Panel     panel
+    , Descriptor offset
+  ) => new Panel {
+    cAS = panel.cAS.Select(
+                 point =>
+                   point
+                    .ShiftPoint(offset)
+               )
+               .ToList()
+  };
+
+  public static EditableMesh OffsetShapeGroup(
+    this EditableMesh     mesh
+    , Descriptor offset
+  ) => new EditableMesh {
+    Vertices = mesh.Vertices.Select(
+                 vertex => vertex
+                           .AddOffset(offset)
+               )
+               .ToList()
+    , Faces = mesh.Faces.ToList()
+  };
+
+  public static SceneGroup OffsetLayer(
+    this SceneGroup     layer
+    , Descriptor offset
+  ) => new SceneGroup {
+    Children = layer.Children.Select(
+      child => child
+               .ShiftNode(offset)
+    ).ToList()
+  };
+
+  /// <summary>
+  /// Same run-time dispatch as ApplyToNode, but for an offset; an unmatched kind reaches
+  /// x8fe147696fbf47f3, logs, and yields null.
+  /// </summary>
+  public static Node ShiftNode(
+    this Node     node
+    , Descriptor offset
+  ) => x8fe147696fbf47f3(
+    (dynamic) node
+    , offset );
+
+  public static Segment ShiftSegment(
+    this Segment     segment
+    , Descriptor offset
+  ) => x8fe147696fbf47f3(
+    (dynamic) segment
+    , offset );
+
+  public static Point ShiftPoint(
+    this Point     point
+    , Descriptor offset
+  ) => x8fe147696fbf47f3(
+    (dynamic) point
+    , offset );
+
+  /// <summary>
+  /// Fallback for offset dispatch; returns null instead of throwing, so one unsupported child does
+  /// not stop the rest of a layer from being shifted.
+  /// </summary>
+  static Node x8fe147696fbf47f3(
+    this     Node node
+    , Descriptor offset
+  ) {
+    Logger.x12fda70f04f7dce3(
+      "Exception Unknown Type:"
+      + node.GetType()
+         .Name );
+
+    return null;
+  }
+
+
+  //transpose
+  public static Matrix4 CloneMatrix(
+    this Matrix4 matrix
+  ) => new Matrix4 {
+    Csv = matrix.Csv.Transpose()
+  };
+
+  /// <summary>
+  /// Returns a new c-by-r array; the input is left untouched. For example, a 3×4 array becomes 4×3
+  /// with tr[j,i] = values[i,j].
+  /// </summary>
+  public static double[ , ]
+    Transpose(
+    this double[ , ]   values
+  ) {
+    var r  = values.GetLength( 0 );
+    var c  = values.GetLength( 1 );
+    var tr = new double[ c , r ];
+
+    for( var dr = 0; dr < r; dr++ )
+      for( var dc = 0; dc < c; dc++ )
+        tr[ dc , dr ] = values[ dr , dc ];
+
+    return tr;
+  }
+}
