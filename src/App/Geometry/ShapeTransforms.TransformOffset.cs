@@ -33,7 +33,7 @@ public static partial class ShapeTransforms {
 
     // When this check on the matrix holds, the length cannot be carried over, so it becomes NaN
     // rather than a stale value; the points are still transformed.
-    if( matrix.x4a429f94229684fb(1e-6) ) {
+    if( !matrix.IsUniformScale() ) {
       Logger.xdb7fa1a37a59bfc0(
         "Invalid feet to inch transformation" );
 
@@ -64,32 +64,32 @@ public static partial class ShapeTransforms {
 
   /// <summary>
   /// The dynamic cast defers overload choice to run time, so the private overload matching the
-  /// node's actual kind is picked; kinds with no specific overload fall to the Node overload, which
-  /// logs and returns null.
+  /// node's actual kind is picked; kinds with no specific overload fall to the IEntity overload,
+  /// which logs and returns null.
   /// </summary>
-  public static Node ApplyToNode(
-    this Node node
+  public static IEntity ApplyToNode(
+    this IEntity node
     , Matrix4 matrix
   ) => xd2d68041b53daa75(
     (dynamic) node
     , matrix );
 
-  public static Segment ApplyToSegment(
-    this Segment segment
+  public static CurveBase ApplyToSegment(
+    this CurveBase segment
     , Matrix4 matrix
   ) => xd2d68041b53daa75(
     (dynamic) segment
     , matrix );
 
-  public static Point ApplyToPoint(
-    this Point point
+  public static SceneItem ApplyToPoint(
+    this SceneItem point
     , Matrix4 matrix
   ) => xd2d68041b53daa75(
     (dynamic) point
     , matrix );
 
-  public static Point ApplyToVertex(
-    this Vertex vertex
+  public static SceneItem ApplyToVertex(
+    this Point3 vertex
     , Matrix4 matrix
   ) => xd2d68041b53daa75(
     (dynamic) vertex
@@ -99,8 +99,8 @@ public static partial class ShapeTransforms {
   /// Fallback for kinds with no matching overload. It logs the type name and returns null, so
   /// callers such as TransformLayer can end up with null children.
   /// </summary>
-  static Node xd2d68041b53daa75(
-    this Node node
+  static IEntity xd2d68041b53daa75(
+    this IEntity node
     , Matrix4 matrix
   ) {
     Logger.x12fda70f04f7dce3(
@@ -121,11 +121,11 @@ public static partial class ShapeTransforms {
   ) {
     var tolerance = 1e-6;
 
-    for( var a = 0; a < matrix.Csv.GetLength( 0 ); a++ ) {
+    for( var a = 0; a < matrix.Values.GetLength( 0 ); a++ ) {
       // The upper bound excludes the last column, which holds translation and may be non-zero.
-      for( var b = 0; b < matrix.Csv.GetLength( 1 ) - 1; b++ )
+      for( var b = 0; b < matrix.Values.GetLength( 1 ) - 1; b++ )
         if( a == b
-         || Math.Abs( matrix.Csv[ a , b ] )
+         || Math.Abs( matrix.Values[ a , b ] )
           <= tolerance ) {
           // nothing
         }
@@ -137,18 +137,18 @@ public static partial class ShapeTransforms {
     // For example, diagonal 2, 2, 2, 1 passes, while 2, 2, 3, 1 fails because the scale differs
     // along one axis.
     return Math.Abs(
-             matrix.Csv[ 0 , 0 ] - matrix.Csv[ 1 , 1 ] )
+             matrix.Values[ 0 , 0 ] - matrix.Values[ 1 , 1 ] )
         <= tolerance
       && Math.Abs(
-           matrix.Csv[ 1 , 1 ] - matrix.Csv[ 2 , 2 ] )
+           matrix.Values[ 1 , 1 ] - matrix.Values[ 2 , 2 ] )
         <= tolerance
       && Math.Abs(
-           matrix.Csv[ 3 , 3 ] - 1 )
+           matrix.Values[ 3 , 3 ] - 1 )
         <= tolerance;
   }
 
-  public static Vector AddOffset(
-    this Vector   vector
+  public static Point3 AddOffset(
+    this Point3   vector
     , Descriptor offset
   ) => vector + offset;
 
@@ -164,12 +164,12 @@ public static partial class ShapeTransforms {
     , Csz = descriptor.Csz
   };
 
-  public static Label OffsetLabel(
-    this Label     label
+  public static Sphere OffsetLabel(
+    this Sphere     label
     , Descriptor offset
-  ) => new Label {
-    Csx = label.Csx + offset
-    , CsY = label.CsY
+  ) => new Sphere {
+    Center = label.Center + offset
+    , Radius = label.Radius
   };
 
   /// <summary>
@@ -185,15 +185,15 @@ public static partial class ShapeTransforms {
     , bounds.CTB
   );
 
-  public static Frame OffsetFrame(
-    this Frame     frame
+  public static Box OffsetFrame(
+    this Box     frame
     , Descriptor offset
-  ) => new Frame {
-    cPP = frame
-         .cPP.OffsetBounds(offset)
-    , cPp = frame.cPp
-    , cPQ = frame.cPQ
-    , cPq = frame.cPq
+  ) => new Box {
+    Frame = frame
+         .Frame.OffsetBounds(offset)
+    , Width = frame.Width
+    , Height = frame.Height
+    , Depth = frame.Depth
   };
 
   public static Marker OffsetMarker(
@@ -209,8 +209,8 @@ public static partial class ShapeTransforms {
   /// The offset is turned into a matrix and the shape goes through the matrix overload, so the same
   /// transform code serves both paths.
   /// </summary>
-  public static Segment OffsetFigure(
-    this Figure     figure
+  public static CurveBase OffsetFigure(
+    this Circle     figure
     , Descriptor offset
   ) {
     var matrix
@@ -220,12 +220,12 @@ public static partial class ShapeTransforms {
       matrix );
   }
 
-  public static Region OffsetRegion(
-    this Region     region
+  public static LineSegment OffsetRegion(
+    this LineSegment     region
     , Descriptor offset
-  ) => new Region {
-    cPR = region.cPR + offset
-    , cPr = region.cPr + offset
+  ) => new LineSegment {
+    Start = region.Start + offset
+    , End = region.End + offset
   };
 
   public static NurbsCurve OffsetShape(
@@ -267,7 +267,7 @@ public static partial class ShapeTransforms {
     this Extrusion     extrusion
     , Descriptor offset
   ) => new Extrusion {
-    Profile = extrusion.Profile.ShiftNode(offset)
+    Profile = extrusion.Profile.ShiftSegment(offset)
     , Direction = extrusion.Direction
     , IsCapped = extrusion.IsCapped
   };
@@ -284,8 +284,8 @@ public static partial class ShapeTransforms {
                .ToList()
   };
 
-  public static Mark OffsetMark(
-    this Mark     mark
+  public static Ellipse OffsetMark(
+    this Ellipse     mark
     , Descriptor offset
   ) {
     var matrix
@@ -355,22 +355,22 @@ public static partial class ShapeTransforms {
   /// Same run-time dispatch as ApplyToNode, but for an offset; an unmatched kind reaches
   /// x8fe147696fbf47f3, logs, and yields null.
   /// </summary>
-  public static Node ShiftNode(
-    this Node     node
+  public static IEntity ShiftNode(
+    this IEntity     node
     , Descriptor offset
   ) => x8fe147696fbf47f3(
     (dynamic) node
     , offset );
 
-  public static Segment ShiftSegment(
-    this Segment     segment
+  public static CurveBase ShiftSegment(
+    this CurveBase     segment
     , Descriptor offset
   ) => x8fe147696fbf47f3(
     (dynamic) segment
     , offset );
 
-  public static Point ShiftPoint(
-    this Point     point
+  public static SceneItem ShiftPoint(
+    this SceneItem     point
     , Descriptor offset
   ) => x8fe147696fbf47f3(
     (dynamic) point
@@ -380,8 +380,8 @@ public static partial class ShapeTransforms {
   /// Fallback for offset dispatch; returns null instead of throwing, so one unsupported child does
   /// not stop the rest of a layer from being shifted.
   /// </summary>
-  static Node x8fe147696fbf47f3(
-    this     Node node
+  static IEntity x8fe147696fbf47f3(
+    this     IEntity node
     , Descriptor offset
   ) {
     Logger.x12fda70f04f7dce3(
@@ -397,7 +397,7 @@ public static partial class ShapeTransforms {
   public static Matrix4 CloneMatrix(
     this Matrix4 matrix
   ) => new Matrix4 {
-    Csv = matrix.Csv.Transpose()
+    Values = matrix.Values.Transpose()
   };
 
   /// <summary>
