@@ -103,7 +103,7 @@ namespace Dataset.Records
     /// <summary>
     /// Same layout as Profile at the start, with Summary as its text, followed by longer blocks.
     /// There are eight width values from Omega to Gauge and six offset values from Spread to Tilt.
-    /// The metric values run from Bias to Trough.
+    /// The metric values run from Bias to Trough; Swing among them has no marker.
     /// </summary>
     public class Report : INamed, IExtendedRecord, IDescribed, IRecord, IScored, IDataObject, ISized, IBounded, IIdentified, ITagged
     {
