@@ -11,7 +11,7 @@ public static partial class ShapeTransforms {
   /// <summary>
   /// A point takes the whole matrix, p' = M (x, y, z, 1), so the last column moves it.
   /// </summary>
-  static Point3 xd2d68041b53daa75(
+  static Point3 Transform(
     this Point3 point
     , Matrix4 matrix
   ) {
@@ -27,7 +27,7 @@ public static partial class ShapeTransforms {
   /// <summary>
   /// A direction takes the upper 3×3 only, so a translation leaves it as it is.
   /// </summary>
-  static Vector3 xd2d68041b53daa75(
+  static Vector3 Transform(
     this Vector3 vector
     , Matrix4 matrix
   ) {
@@ -40,13 +40,13 @@ public static partial class ShapeTransforms {
     };
   }
 
-  static NurbsCurve xd2d68041b53daa75(
+  static NurbsCurve Transform(
     this NurbsCurve curve
     , Matrix4 matrix
   ) => new NurbsCurve {
     ControlPoints = curve.ControlPoints.Select(
                       point => point
-                               .xd2d68041b53daa75(matrix)
+                               .Transform(matrix)
                     )
                     .ToList()
     , Weights = curve.Weights.ToList()
@@ -56,83 +56,83 @@ public static partial class ShapeTransforms {
   /// <summary>
   /// A Circle comes here too: under a matrix it becomes an Ellipse.
   /// </summary>
-  static Ellipse xd2d68041b53daa75(
+  static Ellipse Transform(
     this Ellipse ellipse
     , Matrix4 matrix
   ) => new Ellipse {
-    Center = ellipse.Center.xd2d68041b53daa75(matrix)
-    , MajorAxis = ellipse.MajorAxis.xd2d68041b53daa75(matrix)
-    , MinorAxis = ellipse.MinorAxis.xd2d68041b53daa75(matrix)
+    Center = ellipse.Center.Transform(matrix)
+    , MajorAxis = ellipse.MajorAxis.Transform(matrix)
+    , MinorAxis = ellipse.MinorAxis.Transform(matrix)
     , MajorRadius = ellipse.MajorRadius
     , MinorRadius = ellipse.MinorRadius
   };
 
-  static EditableMesh xd2d68041b53daa75(
+  static EditableMesh Transform(
     this EditableMesh mesh
     , Matrix4 matrix
   ) => mesh.TransformGroup(matrix);
 
-  static Assembly xd2d68041b53daa75(
+  static Assembly Transform(
     this Assembly assembly
     , Matrix4 matrix
   ) => assembly.TransformPolyline(matrix);
 
-  static SceneGroup xd2d68041b53daa75(
+  static SceneGroup Transform(
     this SceneGroup layer
     , Matrix4 matrix
   ) => layer.TransformLayer(matrix);
 
-  static Point3 x8fe147696fbf47f3(
+  static Point3 Shift(
     this Point3 point
     , Descriptor offset
   ) => point.AddOffset(offset);
 
-  static LineSegment x8fe147696fbf47f3(
+  static LineSegment Shift(
     this LineSegment region
     , Descriptor offset
   ) => region.OffsetRegion(offset);
 
-  static Ellipse x8fe147696fbf47f3(
+  static Ellipse Shift(
     this Ellipse mark
     , Descriptor offset
   ) => mark.OffsetMark(offset);
 
-  static NurbsCurve x8fe147696fbf47f3(
+  static NurbsCurve Shift(
     this NurbsCurve curve
     , Descriptor offset
   ) => curve.OffsetShape(offset);
 
-  static CurveChain x8fe147696fbf47f3(
+  static CurveChain Shift(
     this CurveChain chain
     , Descriptor offset
   ) => chain.OffsetStroke(offset);
 
-  static Polyline x8fe147696fbf47f3(
+  static Polyline Shift(
     this Polyline polyline
     , Descriptor offset
   ) => polyline.OffsetFill(offset);
 
-  static Extrusion x8fe147696fbf47f3(
+  static Extrusion Shift(
     this Extrusion extrusion
     , Descriptor offset
   ) => extrusion.OffsetPen(offset);
 
-  static EditableMesh x8fe147696fbf47f3(
+  static EditableMesh Shift(
     this EditableMesh mesh
     , Descriptor offset
   ) => mesh.OffsetShapeGroup(offset);
 
-  static SceneGroup x8fe147696fbf47f3(
+  static SceneGroup Shift(
     this SceneGroup layer
     , Descriptor offset
   ) => layer.OffsetLayer(offset);
 
-  static Sphere x8fe147696fbf47f3(
+  static Sphere Shift(
     this Sphere label
     , Descriptor offset
   ) => label.OffsetLabel(offset);
 
-  static Box x8fe147696fbf47f3(
+  static Box Shift(
     this Box frame
     , Descriptor offset
   ) => frame.OffsetFrame(offset);
@@ -141,7 +141,7 @@ public static partial class ShapeTransforms {
   /// A new translation matrix: the identity with the offset in its last column. Matrix4.Identity
   /// is shared, so it is never written into.
   /// </summary>
-  static Matrix4 x075aa6cd661230cc(
+  static Matrix4 ToTranslationMatrix(
     this Descriptor offset
   ) => new Matrix4 {
     Values = new[ , ] {

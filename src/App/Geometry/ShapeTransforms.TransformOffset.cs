@@ -17,7 +17,7 @@ public static partial class ShapeTransforms {
   ) => new EditableMesh {
     Vertices = mesh.Vertices.Select(
                  vertex => vertex
-                           .xd2d68041b53daa75(matrix)
+                           .Transform(matrix)
                )
                .ToList()
     , Faces = mesh.Faces.ToList()
@@ -70,28 +70,28 @@ public static partial class ShapeTransforms {
   public static IEntity ApplyToNode(
     this IEntity node
     , Matrix4 matrix
-  ) => xd2d68041b53daa75(
+  ) => Transform(
     (dynamic) node
     , matrix );
 
   public static CurveBase ApplyToSegment(
     this CurveBase segment
     , Matrix4 matrix
-  ) => xd2d68041b53daa75(
+  ) => Transform(
     (dynamic) segment
     , matrix );
 
   public static SceneItem ApplyToPoint(
     this SceneItem point
     , Matrix4 matrix
-  ) => xd2d68041b53daa75(
+  ) => Transform(
     (dynamic) point
     , matrix );
 
   public static SceneItem ApplyToVertex(
     this Point3 vertex
     , Matrix4 matrix
-  ) => xd2d68041b53daa75(
+  ) => Transform(
     (dynamic) vertex
     , matrix );
 
@@ -99,7 +99,7 @@ public static partial class ShapeTransforms {
   /// Fallback for kinds with no matching overload. It logs the type name and returns null, so
   /// callers such as TransformLayer can end up with null children.
   /// </summary>
-  static IEntity xd2d68041b53daa75(
+  static IEntity Transform(
     this IEntity node
     , Matrix4 matrix
   ) {
@@ -214,9 +214,9 @@ public static partial class ShapeTransforms {
     , Descriptor offset
   ) {
     var matrix
-      = offset.x075aa6cd661230cc();
+      = offset.ToTranslationMatrix();
 
-    return figure.xd2d68041b53daa75(
+    return figure.Transform(
       matrix );
   }
 
@@ -233,9 +233,9 @@ public static partial class ShapeTransforms {
     , Descriptor offset
   ) {
     var matrix
-      = offset.x075aa6cd661230cc();
+      = offset.ToTranslationMatrix();
 
-    return curve.xd2d68041b53daa75(
+    return curve.Transform(
       matrix );
   }
 
@@ -289,9 +289,9 @@ public static partial class ShapeTransforms {
     , Descriptor offset
   ) {
     var matrix
-      = offset.x075aa6cd661230cc();
+      = offset.ToTranslationMatrix();
 
-    return mark.xd2d68041b53daa75(
+    return mark.Transform(
       matrix );
   }
 
@@ -352,27 +352,27 @@ public static partial class ShapeTransforms {
   };
 
   /// <summary>
-  /// Same run-time dispatch as ApplyToNode, but for an offset; an unmatched kind reaches
-  /// x8fe147696fbf47f3, logs, and yields null.
+  /// Same run-time dispatch as ApplyToNode, but for an offset; an unmatched kind reaches the
+  /// IEntity overload of Shift, logs, and yields null.
   /// </summary>
   public static IEntity ShiftNode(
     this IEntity     node
     , Descriptor offset
-  ) => x8fe147696fbf47f3(
+  ) => Shift(
     (dynamic) node
     , offset );
 
   public static CurveBase ShiftSegment(
     this CurveBase     segment
     , Descriptor offset
-  ) => x8fe147696fbf47f3(
+  ) => Shift(
     (dynamic) segment
     , offset );
 
   public static SceneItem ShiftPoint(
     this SceneItem     point
     , Descriptor offset
-  ) => x8fe147696fbf47f3(
+  ) => Shift(
     (dynamic) point
     , offset );
 
@@ -380,7 +380,7 @@ public static partial class ShapeTransforms {
   /// Fallback for offset dispatch; returns null instead of throwing, so one unsupported child does
   /// not stop the rest of a layer from being shifted.
   /// </summary>
-  static IEntity x8fe147696fbf47f3(
+  static IEntity Shift(
     this     IEntity node
     , Descriptor offset
   ) {
