@@ -3,7 +3,7 @@ namespace App.Geometry;
 using System;
 using System.Linq;
 using App.Model;
-using x0656fa0a0eba7c1b;
+using App.Logging;
 using xdd93ef9b37ce4bb4;
 
 public static partial class ShapeTransforms {
@@ -34,7 +34,7 @@ public static partial class ShapeTransforms {
     // When this check on the matrix holds, the length cannot be carried over, so it becomes NaN
     // rather than a stale value; the points are still transformed.
     if( !matrix.IsUniformScale() ) {
-      Logger.xdb7fa1a37a59bfc0(
+      Logger.Warning(
         "Invalid feet to inch transformation" );
 
       length
@@ -103,7 +103,7 @@ public static partial class ShapeTransforms {
     this IEntity node
     , Matrix4 matrix
   ) {
-    Logger.x12fda70f04f7dce3(
+    Logger.Error(
       "Exception Unknown Type:"
       + node.GetType()
          .Name );
@@ -384,7 +384,7 @@ public static partial class ShapeTransforms {
     this     IEntity node
     , Descriptor offset
   ) {
-    Logger.x12fda70f04f7dce3(
+    Logger.Error(
       "Exception Unknown Type:"
       + node.GetType()
          .Name );

@@ -1,4 +1,4 @@
-namespace x0656fa0a0eba7c1b;
+namespace App.Logging;
 
 using System.Diagnostics;
 
@@ -6,11 +6,11 @@ using System.Diagnostics;
 /// Writes the geometry code's warnings and errors to the trace listeners.
 /// </summary>
 public static class Logger {
-  public static void xdb7fa1a37a59bfc0(
+  public static void Warning(
     string message
   ) => Trace.TraceWarning( message );
 
-  public static void x12fda70f04f7dce3(
+  public static void Error(
     string message
   ) => Trace.TraceError( message );
 }
