@@ -25,7 +25,7 @@ var layer = new SceneGroup {
         new LineSegment { Start = P(0, 5, 0), End = P(1, 5, 0) }
     }
 };
-foreach (var child in layer.OffsetLayer(new Descriptor { Csy = 10 }).Children) {
+foreach (var child in layer.OffsetLayer(new Descriptor { X = 10 }).Children) {
     var first = child switch {
         Polyline p => p.Points[0],
         EditableMesh m => m.Vertices[0],

@@ -7,7 +7,7 @@ using static Program.Tests.Shapes;
 
 namespace Program.Tests {
     public class OffsetTests {
-        static readonly Descriptor Shift = new Descriptor { Csy = 10, CsZ = 20, Csz = 30 };
+        static readonly Descriptor Shift = new Descriptor { X = 10, Y = 20, Z = 30 };
 
         static LineSegment Segment() => new LineSegment { Start = P(0, 0, 0), End = P(1, 0, 0) };
 
@@ -23,7 +23,7 @@ namespace Program.Tests {
                 }
             };
 
-            var shifted = layer.OffsetLayer(new Descriptor { Csy = 10 }).Children;
+            var shifted = layer.OffsetLayer(new Descriptor { X = 10 }).Children;
 
             At(Assert.IsType<Polyline>(shifted[0]).Points[0], 11, 1, 1);
             At(Assert.IsType<EditableMesh>(shifted[1]).Vertices[0], 12, 2, 2);
@@ -72,9 +72,9 @@ namespace Program.Tests {
 
         [Fact]
         public void CloneTranslationAddsNothing() {
-            var clone = new Descriptor { Csy = 1, CsZ = 2, Csz = 3 }.CloneTranslation(Shift);
+            var clone = new Descriptor { X = 1, Y = 2, Z = 3 }.CloneTranslation(Shift);
 
-            Assert.Equal((1.0, 2.0, 3.0), (clone.Csy, clone.CsZ, clone.Csz));
+            Assert.Equal((1.0, 2.0, 3.0), (clone.X, clone.Y, clone.Z));
         }
 
         [Fact]

@@ -145,9 +145,9 @@ public static partial class ShapeTransforms {
     this Descriptor offset
   ) => new Matrix4 {
     Values = new[ , ] {
-      { 1.0 , 0.0 , 0.0 , offset.Csy }
-      , { 0.0 , 1.0 , 0.0 , offset.CsZ }
-      , { 0.0 , 0.0 , 1.0 , offset.Csz }
+      { 1.0 , 0.0 , 0.0 , offset.X }
+      , { 0.0 , 1.0 , 0.0 , offset.Y }
+      , { 0.0 , 0.0 , 1.0 , offset.Z }
       , { 0.0 , 0.0 , 0.0 , 1.0 }
     }
   };

@@ -159,9 +159,9 @@ public static partial class ShapeTransforms {
     this Descriptor     descriptor
     , Descriptor offset
   ) => new Descriptor {
-    Csy = descriptor.Csy
-    , CsZ = descriptor.CsZ
-    , Csz = descriptor.Csz
+    X = descriptor.X
+    , Y = descriptor.Y
+    , Z = descriptor.Z
   };
 
   public static Sphere OffsetLabel(

@@ -144,31 +144,31 @@ namespace App.Model {
     }
 
     /// <summary>
-    /// 平行移動量。Csy, CsZ and Csz are its x, y and z.
+    /// 平行移動量。
     /// </summary>
     public class Descriptor : IDataObject {
-        private double csy;
-        private double csZ;
-        private double csz;
+        private double x;
+        private double y;
+        private double z;
 
-        public virtual double Csy
+        public virtual double X
         {
-            get => csy;
-            set => csy = value;
+            get => x;
+            set => x = value;
         }
-        public virtual double CsZ
+        public virtual double Y
         {
-            get => csZ;
-            set => csZ = value;
+            get => y;
+            set => y = value;
         }
-        public virtual double Csz
+        public virtual double Z
         {
-            get => csz;
-            set => csz = value;
+            get => z;
+            set => z = value;
         }
 
         public static Point3 operator +(Point3 a, Descriptor b)
-            => new Point3() { X = a.X + b.Csy, Y = a.Y + b.CsZ, Z = a.Z + b.Csz };
+            => new Point3() { X = a.X + b.X, Y = a.Y + b.Y, Z = a.Z + b.Z };
 
         public Descriptor() { }
     }
