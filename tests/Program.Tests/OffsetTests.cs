@@ -57,12 +57,12 @@ namespace Program.Tests {
         [Fact]
         public void FramesMoveOnlyTheirCorner() {
             var bounds = new Bounds().OffsetBounds(Shift);
-            At(bounds.CTb, 10, 20, 30);
-            At(bounds.CTA, 1, 0, 0);
-            At(bounds.CTB, 0, 0, 1);
+            At(bounds.Corner, 10, 20, 30);
+            At(bounds.FirstEdge, 1, 0, 0);
+            At(bounds.ThirdEdge, 0, 0, 1);
 
             var box = new Box { Width = 1, Height = 2, Depth = 3 }.OffsetFrame(Shift);
-            At(box.Frame.CTb, 10, 20, 30);
+            At(box.Frame.Corner, 10, 20, 30);
             Assert.Equal((1.0, 2.0, 3.0), (box.Width, box.Height, box.Depth));
 
             var marker = new Marker { cUa = P(1, 1, 1), cUB = 5, cUb = 6 }.OffsetMarker(Shift);

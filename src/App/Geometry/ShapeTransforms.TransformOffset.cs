@@ -173,16 +173,16 @@ public static partial class ShapeTransforms {
   };
 
   /// <summary>
-  /// Only the first corner receives the offset; the other three values are copied as they stand.
+  /// Only the corner receives the offset; the three edges are copied as they stand.
   /// </summary>
   public static Bounds OffsetBounds(
     this Bounds     bounds
     , Descriptor offset
   ) => new Bounds(
-    bounds.CTb + offset
-    , bounds.CTA
-    , bounds.CTa
-    , bounds.CTB
+    bounds.Corner + offset
+    , bounds.FirstEdge
+    , bounds.SecondEdge
+    , bounds.ThirdEdge
   );
 
   public static Box OffsetFrame(

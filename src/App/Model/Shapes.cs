@@ -182,19 +182,19 @@ namespace App.Model {
         private readonly Vector3 secondEdge;
         private readonly Vector3 thirdEdge;
 
-        public virtual Point3 CTb
+        public virtual Point3 Corner
         {
             get => corner;
         }
-        public virtual Vector3 CTA
+        public virtual Vector3 FirstEdge
         {
             get => firstEdge;
         }
-        public virtual Vector3 CTa
+        public virtual Vector3 SecondEdge
         {
             get => secondEdge;
         }
-        public virtual Vector3 CTB
+        public virtual Vector3 ThirdEdge
         {
             get => thirdEdge;
         }
