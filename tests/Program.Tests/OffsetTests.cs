@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using App.Geometry;
 using App.Model;
-using xdd93ef9b37ce4bb4;
+using App.Drawing;
 using Xunit;
 using static Program.Tests.Shapes;
 
@@ -65,8 +65,8 @@ namespace Program.Tests {
             At(box.Frame.Corner, 10, 20, 30);
             Assert.Equal((1.0, 2.0, 3.0), (box.Width, box.Height, box.Depth));
 
-            var marker = new Marker { cUa = P(1, 1, 1), cUB = 5, cUb = 6 }.OffsetMarker(Shift);
-            At(marker.cUa, 11, 21, 31);
+            var marker = new Marker { Position = P(1, 1, 1), cUB = 5, cUb = 6 }.OffsetMarker(Shift);
+            At(marker.Position, 11, 21, 31);
             Assert.Equal((5.0, 6.0), (marker.cUB, marker.cUb));
         }
 
@@ -79,21 +79,21 @@ namespace Program.Tests {
 
         [Fact]
         public void PartsShiftThroughShiftPointAndShiftSegment() {
-            var ruler = new Ruler { cAp = P(0, 0, 1), cAQ = 7, cAq = 8 }.OffsetRuler(Shift);
-            At((Point3)ruler.cAp, 10, 20, 31);
+            var ruler = new Ruler { Item = P(0, 0, 1), cAQ = 7, cAq = 8 }.OffsetRuler(Shift);
+            At((Point3)ruler.Item, 10, 20, 31);
             Assert.Equal((7.0, 8.0), (ruler.cAQ, ruler.cAq));
 
-            var panel = new Panel { cAS = new List<SceneItem> { P(1, 0, 0), new Extrusion { Profile = Segment() } } }.OffsetPanel(Shift);
-            At((Point3)panel.cAS[0], 11, 20, 30);
-            At(((LineSegment)((Extrusion)panel.cAS[1]).Profile).Start, 10, 20, 30);
+            var panel = new Panel { Items = new List<SceneItem> { P(1, 0, 0), new Extrusion { Profile = Segment() } } }.OffsetPanel(Shift);
+            At((Point3)panel.Items[0], 11, 20, 30);
+            At(((LineSegment)((Extrusion)panel.Items[1]).Profile).Start, 10, 20, 30);
 
             var group = new Group(Segment(), new List<CurveBase> { new Polyline { Points = new List<Point3> { P(0, 1, 0) } } }).OffsetGroup(Shift);
-            At(((LineSegment)group.cAR).End, 11, 20, 30);
-            At(((Polyline)group.cAr[0]).Points[0], 10, 21, 30);
+            At(((LineSegment)group.Curve).End, 11, 20, 30);
+            At(((Polyline)group.Curves[0]).Points[0], 10, 21, 30);
 
-            var brush = new Brush { cAL = new List<CurveBase> { new Ellipse(), new ArcSegment() } }.OffsetBrush(Shift);
-            At(((Ellipse)brush.cAL[0]).Center, 10, 20, 30);
-            Assert.Null(brush.cAL[1]);
+            var brush = new Brush { Curves = new List<CurveBase> { new Ellipse(), new ArcSegment() } }.OffsetBrush(Shift);
+            At(((Ellipse)brush.Curves[0]).Center, 10, 20, 30);
+            Assert.Null(brush.Curves[1]);
         }
     }
 }

@@ -4,7 +4,7 @@ using System;
 using System.Linq;
 using App.Model;
 using App.Logging;
-using xdd93ef9b37ce4bb4;
+using App.Drawing;
 
 public static partial class ShapeTransforms {
   /// <summary>
@@ -200,7 +200,7 @@ public static partial class ShapeTransforms {
     this Marker     marker
     , Descriptor offset
   ) => new Marker {
-    cUa = marker.cUa + offset
+    Position = marker.Position + offset
     , cUB = marker.cUB
     , cUb = marker.cUb
   };
@@ -276,7 +276,7 @@ public static partial class ShapeTransforms {
     this Brush     brush
     , Descriptor offset
   ) => new Brush {
-    cAL = brush.cAL.Select(
+    Curves = brush.Curves.Select(
                  segment =>
                    segment
                     .ShiftSegment(offset)
@@ -299,7 +299,7 @@ public static partial class ShapeTransforms {
     this Ruler     ruler
     , Descriptor offset
   ) => new Ruler {
-    cAp = ruler.cAp.ShiftPoint(offset)
+    Item = ruler.Item.ShiftPoint(offset)
     , cAQ = ruler.cAQ
     , cAq = ruler.cAq
   };
@@ -308,8 +308,8 @@ public static partial class ShapeTransforms {
     this Group     group
     , Descriptor offset
   ) => new Group(
-    group.cAR.ShiftSegment(offset)
-    , group.cAr.Select(
+    group.Curve.ShiftSegment(offset)
+    , group.Curves.Select(
                  segment =>
                    segment
                     .ShiftSegment(offset)
@@ -321,7 +321,7 @@ public static partial class ShapeTransforms {
     this Panel     panel
     , Descriptor offset
   ) => new Panel {
-    cAS = panel.cAS.Select(
+    Items = panel.Items.Select(
                  point =>
                    point
                     .ShiftPoint(offset)

@@ -1,4 +1,4 @@
-namespace xdd93ef9b37ce4bb4;
+namespace App.Drawing;
 
 using System.Collections.Generic;
 using App.Model;
@@ -7,7 +7,7 @@ using App.Model;
 /// A point with two sizes; a shift moves the point only.
 /// </summary>
 public class Marker {
-  public Point3 cUa { get; set; }
+  public Point3 Position { get; set; }
   public double cUB { get; set; }
   public double cUb { get; set; }
 }
@@ -16,14 +16,14 @@ public class Marker {
 /// A set of curves.
 /// </summary>
 public class Brush {
-  public List<CurveBase> cAL { get; set; }
+  public List<CurveBase> Curves { get; set; }
 }
 
 /// <summary>
 /// An item with two sizes; a shift moves the item only.
 /// </summary>
 public class Ruler {
-  public SceneItem cAp { get; set; }
+  public SceneItem Item { get; set; }
   public double cAQ { get; set; }
   public double cAq { get; set; }
 }
@@ -33,20 +33,20 @@ public class Ruler {
 /// </summary>
 public class Group {
   public Group(
-    CurveBase cAR
-    , List<CurveBase> cAr
+    CurveBase curve
+    , List<CurveBase> curves
   ) {
-    this.cAR = cAR;
-    this.cAr = cAr;
+    Curve = curve;
+    Curves = curves;
   }
 
-  public CurveBase cAR { get; }
-  public List<CurveBase> cAr { get; }
+  public CurveBase Curve { get; }
+  public List<CurveBase> Curves { get; }
 }
 
 /// <summary>
 /// A set of scene items.
 /// </summary>
 public class Panel {
-  public List<SceneItem> cAS { get; set; }
+  public List<SceneItem> Items { get; set; }
 }
