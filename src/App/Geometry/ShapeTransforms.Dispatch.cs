@@ -88,14 +88,14 @@ public static partial class ShapeTransforms {
   ) => point.AddOffset(offset);
 
   static LineSegment Shift(
-    this LineSegment region
+    this LineSegment segment
     , Descriptor offset
-  ) => region.OffsetRegion(offset);
+  ) => segment.OffsetRegion(offset);
 
   static Ellipse Shift(
-    this Ellipse mark
+    this Ellipse ellipse
     , Descriptor offset
-  ) => mark.OffsetMark(offset);
+  ) => ellipse.OffsetMark(offset);
 
   static NurbsCurve Shift(
     this NurbsCurve curve
@@ -128,14 +128,14 @@ public static partial class ShapeTransforms {
   ) => layer.OffsetLayer(offset);
 
   static Sphere Shift(
-    this Sphere label
+    this Sphere sphere
     , Descriptor offset
-  ) => label.OffsetLabel(offset);
+  ) => sphere.OffsetLabel(offset);
 
   static Box Shift(
-    this Box frame
+    this Box box
     , Descriptor offset
-  ) => frame.OffsetFrame(offset);
+  ) => box.OffsetFrame(offset);
 
   /// <summary>
   /// A new translation matrix: the identity with the offset in its last column. Matrix4.Identity

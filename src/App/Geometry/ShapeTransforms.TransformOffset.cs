@@ -148,9 +148,9 @@ public static partial class ShapeTransforms {
   }
 
   public static Point3 AddOffset(
-    this Point3   vector
+    this Point3   point
     , Descriptor offset
-  ) => vector + offset;
+  ) => point + offset;
 
   /// <summary>
   /// Copies the three components without adding the offset.
@@ -165,11 +165,11 @@ public static partial class ShapeTransforms {
   };
 
   public static Sphere OffsetLabel(
-    this Sphere     label
+    this Sphere     sphere
     , Descriptor offset
   ) => new Sphere {
-    Center = label.Center + offset
-    , Radius = label.Radius
+    Center = sphere.Center + offset
+    , Radius = sphere.Radius
   };
 
   /// <summary>
@@ -186,14 +186,14 @@ public static partial class ShapeTransforms {
   );
 
   public static Box OffsetFrame(
-    this Box     frame
+    this Box     box
     , Descriptor offset
   ) => new Box {
-    Frame = frame
+    Frame = box
          .Frame.OffsetBounds(offset)
-    , Width = frame.Width
-    , Height = frame.Height
-    , Depth = frame.Depth
+    , Width = box.Width
+    , Height = box.Height
+    , Depth = box.Depth
   };
 
   public static Marker OffsetMarker(
@@ -210,22 +210,22 @@ public static partial class ShapeTransforms {
   /// transform code serves both paths.
   /// </summary>
   public static CurveBase OffsetFigure(
-    this Circle     figure
+    this Circle     circle
     , Descriptor offset
   ) {
     var matrix
       = offset.ToTranslationMatrix();
 
-    return figure.Transform(
+    return circle.Transform(
       matrix );
   }
 
   public static LineSegment OffsetRegion(
-    this LineSegment     region
+    this LineSegment     segment
     , Descriptor offset
   ) => new LineSegment {
-    Start = region.Start + offset
-    , End = region.End + offset
+    Start = segment.Start + offset
+    , End = segment.End + offset
   };
 
   public static NurbsCurve OffsetShape(
@@ -285,13 +285,13 @@ public static partial class ShapeTransforms {
   };
 
   public static Ellipse OffsetMark(
-    this Ellipse     mark
+    this Ellipse     ellipse
     , Descriptor offset
   ) {
     var matrix
       = offset.ToTranslationMatrix();
 
-    return mark.Transform(
+    return ellipse.Transform(
       matrix );
   }
 
