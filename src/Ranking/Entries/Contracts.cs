@@ -1,4 +1,3 @@
-using System;
 namespace Ranking.Entries {
     public interface IRanked { }
 
@@ -16,29 +15,4 @@ namespace Ranking.Entries {
     /// Extra values that a WideEntry carries by reference.
     /// </summary>
     public class ExtraData { }
-}
-namespace x66f37fc028f763fc {
-    /// <summary>
-    /// Base of ScoredEntry.
-    /// </summary>
-    public abstract class jk { }
-
-    public class GwAttribute : Attribute { }
-}
-namespace x6a2cd1f8a574f009 {
-    /// <summary>
-    /// Base of an entry that groups members of type T.
-    /// </summary>
-    public abstract class nz<T> { }
-
-    public interface jl<T> { }
-}
-namespace x5103e3473ab4d3a4 {
-    public class PhAttribute : Attribute { }
-
-    public class oQAttribute : Attribute { }
-
-    public class olAttribute : Attribute { }
-
-    public class ooAttribute : Attribute { }
 }

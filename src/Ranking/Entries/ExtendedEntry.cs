@@ -1,7 +1,7 @@
 using System;
 using App.Model;
-using x5103e3473ab4d3a4;
-using x66f37fc028f763fc;
+using Ranking.Attributes;
+using Ranking.Abstractions;
 namespace Ranking.Entries {
     /// <summary>
     /// Adds eight doubles tagged Metric; ordering still uses only the inherited base fields.

@@ -2,14 +2,14 @@ using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
-using x66f37fc028f763fc;
-using x6a2cd1f8a574f009;
+using Ranking.Abstractions;
+using Ranking.Grouping;
 namespace Ranking.Entries {
     /// <summary>
     /// Immutable group of entries, ordered by group key, label, then weight; its members never
     /// affect the order.
     /// </summary>
-    public class GroupedEntry : nz<ScoredEntry>, IRecordSet, IRankedItem, IDataObject, IComparable<IRankedItem>, IExportable, jl<ScoredEntry>, IRanked, IIdentified, IVersioned
+    public class GroupedEntry : GroupBase<ScoredEntry>, IRecordSet, IRankedItem, IDataObject, IComparable<IRankedItem>, IExportable, IGroup<ScoredEntry>, IRanked, IIdentified, IVersioned
     {
         public virtual IComparable GroupKey => _groupKey;
         public virtual IComparable GroupLabel => _groupLabel;

@@ -1,7 +1,7 @@
 using System;
 using App.Model;
-using x5103e3473ab4d3a4;
-using x66f37fc028f763fc;
+using Ranking.Attributes;
+using Ranking.Abstractions;
 namespace Ranking.Entries {
     /// <summary>
     /// SimpleEntry variant holding a position and a size along three axes.

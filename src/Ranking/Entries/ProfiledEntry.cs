@@ -1,8 +1,8 @@
 using System;
 using App.Model;
-using x5103e3473ab4d3a4;
-using x66f37fc028f763fc;
-using x6a2cd1f8a574f009;
+using Ranking.Attributes;
+using Ranking.Abstractions;
+using Ranking.Grouping;
 namespace Ranking.Entries {
     /// <summary>
     /// Adds six doubles, tagged Parameter and Order, to the ranked fields; CompareTo never looks at

@@ -1,13 +1,13 @@
 using System;
 using App.Model;
-using x66f37fc028f763fc;
-using x6a2cd1f8a574f009;
+using Ranking.Abstractions;
+using Ranking.Grouping;
 namespace Ranking.Entries {
     /// <summary>
     /// Base for immutable ranked entries; every field is readonly and set once in the constructor,
     /// so an instance never changes after creation.
     /// </summary>
-    public abstract class ScoredEntry : jk, IRankedItem, IDataObject, IComparable<IRankedItem>, IExportable, IRanked, IRecordSet, IIdentified, IVersioned
+    public abstract class ScoredEntry : EntryBase, IRankedItem, IDataObject, IComparable<IRankedItem>, IExportable, IRanked, IRecordSet, IIdentified, IVersioned
     {
         public virtual IComparable PrimaryKey => _primaryKey;
 

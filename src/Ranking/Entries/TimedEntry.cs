@@ -1,7 +1,7 @@
 using System;
 using App.Model;
-using x5103e3473ab4d3a4;
-using x66f37fc028f763fc;
+using Ranking.Attributes;
+using Ranking.Abstractions;
 namespace Ranking.Entries {
     /// <summary>
     /// Built on SimpleEntry, which takes only key, tag, level, weight and state, and adds timing
@@ -9,17 +9,17 @@ namespace Ranking.Entries {
     /// </summary>
     public class TimedEntry : SimpleEntry, IMeasured
     {
-        [ol]
+        [Time]
         public virtual double StartTime => _startTime;
-        [ol]
+        [Time]
         public virtual double EndTime => _endTime;
-        [ol]
+        [Time]
         public virtual double Interval => _interval;
-        [oo]
+        [Load]
         public virtual double MinLoad => _minLoad;
-        [oo]
+        [Load]
         public virtual double MaxLoad => _maxLoad;
-        [oo]
+        [Load]
         public virtual double AverageLoad => _averageLoad;
         /// <summary>
         /// StartTime, EndTime and Interval are not checked against each other, and loads are not
