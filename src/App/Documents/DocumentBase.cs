@@ -6,10 +6,7 @@ namespace App.Documents
     public abstract class DocumentBase
     {
     }
-}
 
-namespace x9195353df3a9f211
-{
     /// <summary>
     /// A file attached to a document record.
     /// </summary>

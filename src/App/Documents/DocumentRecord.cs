@@ -18,7 +18,7 @@ namespace App.Documents
         /// Hidden from the debugger, so inspect Attachments instead.
         /// </summary>
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private x9195353df3a9f211.Attachment[] attachments;
+        private Attachment[] attachments;
 
         public string Title
         {
@@ -45,7 +45,7 @@ namespace App.Documents
         }
 
 
-        public x9195353df3a9f211.Attachment[] Attachments
+        public Attachment[] Attachments
         {
             get
             {
