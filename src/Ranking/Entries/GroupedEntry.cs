@@ -28,7 +28,7 @@ namespace Ranking.Entries {
             _groupKind = groupKind;
             // ToList copies the members, so later changes to the source sequence do not show; a
             // null members argument throws ArgumentNullException there.
-            _members = new ReadOnlyCollection<ScoredEntry>((IList<ScoredEntry>) members.ToList<ScoredEntry>());
+            _members = new ReadOnlyCollection<ScoredEntry>(members.ToList());
         }
 
         private readonly IComparable _groupKey;
