@@ -53,13 +53,13 @@ namespace Ranking.Entries {
             GroupedEntry group = other as GroupedEntry;
             if (group == null)
                 return GetType().Name.CompareTo(other.GetType().Name);
-            int num = GroupKey.CompareTo(group.GroupKey);
-            if (num != 0)
-                return num;
-            int num1 = GroupLabel.CompareTo(group.GroupLabel);
+            int byGroupKey = GroupKey.CompareTo(group.GroupKey);
+            if (byGroupKey != 0)
+                return byGroupKey;
+            int byGroupLabel = GroupLabel.CompareTo(group.GroupLabel);
             // Two groups with equal key, label and weight compare as 0 even if their members
             // differ.
-            return num1 != 0 ? num1 : GroupWeight.CompareTo(group.GroupWeight);
+            return byGroupLabel != 0 ? byGroupLabel : GroupWeight.CompareTo(group.GroupWeight);
         }
     }
 }

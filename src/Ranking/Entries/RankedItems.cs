@@ -43,27 +43,27 @@ namespace Ranking.Entries{
       // PrimaryKey must not be null on this entry, or the call throws. The other entry's key is
       // passed to IComparable.CompareTo, so keys of unlike runtime types may throw
       // ArgumentException.
-      int num=PrimaryKey.CompareTo(other.PrimaryKey);
-      if(num==0) {
-        int num2=SecondaryKey.CompareTo(other.SecondaryKey);
-        if(num2==0) {
-          int num3=Rank.CompareTo(other.Rank);
-          if(num3==0) {
+      int byPrimaryKey=PrimaryKey.CompareTo(other.PrimaryKey);
+      if(byPrimaryKey==0) {
+        int bySecondaryKey=SecondaryKey.CompareTo(other.SecondaryKey);
+        if(bySecondaryKey==0) {
+          int byRank=Rank.CompareTo(other.Rank);
+          if(byRank==0) {
             // Score is compared with double.CompareTo, which puts NaN below every other value and
             // treats NaN as equal to NaN, so a NaN score still gives a consistent order.
-            int num4=Score.CompareTo(other.Score);
-            if(num4!=0) {
-              return num4;
+            int byScore=Score.CompareTo(other.Score);
+            if(byScore!=0) {
+              return byScore;
             }
             // Weight breaks ties only after Score; for example, equal keys, rank 2 and score 0.5
             // on both sides, with weights 1.0 and 3.0, give a negative result for the first entry.
             return Weight.CompareTo(other.Weight);
           }
-          return num3;
+          return byRank;
         }
-        return num2;
+        return bySecondaryKey;
       }
-      return num;
+      return byPrimaryKey;
     }
   }
 
@@ -456,21 +456,21 @@ namespace Ranking.Entries{
       }
       // A null PrimaryKey on this entry throws. Equal keys fall through to SecondaryKey, then
       // Rank, then Score.
-      int num=PrimaryKey.CompareTo(other.PrimaryKey);
-      if(num==0) {
-        int num2=SecondaryKey.CompareTo(other.SecondaryKey);
-        if(num2==0) {
-          int num3=Rank.CompareTo(other.Rank);
-          if(num3!=0) {
-            return num3;
+      int byPrimaryKey=PrimaryKey.CompareTo(other.PrimaryKey);
+      if(byPrimaryKey==0) {
+        int bySecondaryKey=SecondaryKey.CompareTo(other.SecondaryKey);
+        if(bySecondaryKey==0) {
+          int byRank=Rank.CompareTo(other.Rank);
+          if(byRank!=0) {
+            return byRank;
           }
           // Score is the last tie-breaker, so two entries with equal keys, rank and score compare
           // as 0 even when their other values differ.
           return Score.CompareTo(other.Score);
         }
-        return num2;
+        return bySecondaryKey;
       }
-      return num;
+      return byPrimaryKey;
     }
   }
 

@@ -69,22 +69,22 @@ namespace Ranking.Entries {
                 return GetType().Name.CompareTo(other.GetType().Name);
             // A null PrimaryKey on this side throws NullReferenceException; a null on the other
             // side depends on that key's own CompareTo.
-            int num = PrimaryKey.CompareTo(entry.PrimaryKey);
-            if (num != 0)
-                return num;
-            int num1 = Priority.CompareTo(entry.Priority);
-            if (num1 != 0)
-                return num1;
-            int num2 = Level.CompareTo(entry.Level);
-            if (num2 != 0)
-                return num2;
-            int num3 = Tag.CompareTo(entry.Tag);
-            if (num3 != 0)
-                return num3;
-            int num4 = Label.CompareTo(entry.Label);
+            int byPrimaryKey = PrimaryKey.CompareTo(entry.PrimaryKey);
+            if (byPrimaryKey != 0)
+                return byPrimaryKey;
+            int byPriority = Priority.CompareTo(entry.Priority);
+            if (byPriority != 0)
+                return byPriority;
+            int byLevel = Level.CompareTo(entry.Level);
+            if (byLevel != 0)
+                return byLevel;
+            int byTag = Tag.CompareTo(entry.Tag);
+            if (byTag != 0)
+                return byTag;
+            int byLabel = Label.CompareTo(entry.Label);
             // Weight is the last tie-breaker; double.CompareTo treats NaN as smaller than every
             // number, so the ordering stays consistent.
-            return num4 != 0 ? num4 : Weight.CompareTo(entry.Weight);
+            return byLabel != 0 ? byLabel : Weight.CompareTo(entry.Weight);
         }
     }
 }
